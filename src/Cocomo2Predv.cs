@@ -169,7 +169,7 @@ public class Cocomo2Predv : MonoBehaviour
         FCIL.text = fcil.ToString();
     }
     /// <summary>
-    /// Here only ids 0 to 3 are handled; any other id keeps the previous value.
+    /// The rating has five levels, as in the detailed model; any other id keeps the previous value.
     /// </summary>
     public void ChSCED(int id)
     {
@@ -179,6 +179,7 @@ public class Cocomo2Predv : MonoBehaviour
             case 1: sced = 1.14; break;
             case 2: sced = 1; break;
             case 3: sced = 1; break;
+            case 4: sced = 1; break;
         }
         SCED.text = sced.ToString();
     }
@@ -196,14 +197,14 @@ public class Cocomo2Predv : MonoBehaviour
         {
             SizeErr.text = "";
             double sizeKDSI = Convert.ToDouble(size.text) / 1000;
-            // SCED stays inside EAF here, and TM multiplies by sced again, so a non-nominal SCED
-            // affects the schedule twice.
+            // SCED stays inside EAF, so the PM shown includes it. The schedule uses the effort
+            // without SCED, and SCED is applied once, as the outer factor in TM.
             EAF = pers * prex * rcpx * ruse * pdif * fcil * sced;
             SF = prec + flex + resl + team + pmat;
             E = 0.91 + 0.01 * SF;
             // With nominal ratings and 10 KDSI, PM = 2.94 * 10^1.0997 ≈ 37.0.
             PM = EAF * 2.94 * Math.Pow(sizeKDSI, E);
-            TM = sced * 3.67 * Math.Pow(PM, (0.28 + 0.2 * (E - 0.91)));
+            TM = sced * 3.67 * Math.Pow(PM / sced, (0.28 + 0.2 * (E - 0.91)));
             pm.text = PM.ToString("0.###");
             tm.text = TM.ToString("0.###");
             e.text = E.ToString("0.###");

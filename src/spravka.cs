@@ -9,16 +9,16 @@ public class spravka : MonoBehaviour
 {
     public void clickSpravka()
     {
-        Process.Start(Path.Combine(Application.streamingAssetsPath, "spravka.pdf"));
+        Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "spravka.pdf")) { UseShellExecute = true });
     }
 
     public void clickAbout()
     {
-        Process.Start(Path.Combine(Application.streamingAssetsPath, "about.pdf"));
+        Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "about.pdf")) { UseShellExecute = true });
     }
 
     public void clickLicenze()
     {
-        Process.Start(Path.Combine(Application.streamingAssetsPath, "licenze.pdf"));
+        Process.Start(new ProcessStartInfo(Path.Combine(Application.streamingAssetsPath, "licenze.pdf")) { UseShellExecute = true });
     }
 }
