@@ -50,21 +50,14 @@ public class CalculatorTests
     }
 
     [Fact]
-    public void EarlyDesignModelGivesTheNominalExample()
+    public void EarlyDesignModelAppliesScedOnceToTheSchedule()
     {
         Cocomo2Predv script = new Cocomo2Predv();
         Program.Wire(script);
         script.size.text = "10000";
         script.ClickAnswer();
         Assert.Equal(new[] { "36.987", "11.567", "1.1", "18.97" }, new[] { script.pm.text, script.tm.text, script.e.text, script.sf.text });
-    }
 
-    [Fact]
-    public void EarlyDesignModelAppliesScedOnceToTheSchedule()
-    {
-        Cocomo2Predv script = new Cocomo2Predv();
-        Program.Wire(script);
-        script.size.text = "10000";
         script.ChSCED(0);
         script.ClickAnswer();
         Assert.Equal("16.54", script.tm.text);
