@@ -98,7 +98,7 @@ public class Cocomo2DetOc : MonoBehaviour
         switch (id)
         {
             case 0: acap = 1.42; break;
-            case 1: acap = 1.29; break;
+            case 1: acap = 1.19; break;
             case 2: acap = 1; break;
             case 3: acap = 0.85; break;
             case 4: acap = 0.71; break;
@@ -169,7 +169,7 @@ public class Cocomo2DetOc : MonoBehaviour
     {
         switch (id)
         {
-            case 0: rely = 0.84; break;
+            case 0: rely = 0.82; break;
             case 1: rely = 0.92; break;
             case 2: rely = 1; break;
             case 3: rely = 1.10; break;
@@ -181,7 +181,7 @@ public class Cocomo2DetOc : MonoBehaviour
     {
         switch (id)
         {
-            case 0: data = 0.23; break;
+            case 0: data = 0.90; break;
             case 1: data = 1; break;
             case 2: data = 1.14; break;
             case 3: data = 1.28; break;

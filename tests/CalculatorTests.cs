@@ -79,6 +79,12 @@ public class CalculatorTests
         script.ChSCED(0);
         script.ClickAnswer();
         Assert.Equal(new[] { "44.076", "15.609", "1" }, new[] { script.pm.text, script.tm.text, script.eaf.text });
+
+        script.ChDATA(0);
+        script.ChACAP(1);
+        script.ChRELY(0);
+        script.ClickAnswer();
+        Assert.Equal((0.90 * 1.19 * 0.82).ToString("0.###"), script.eaf.text);
     }
 
     [Fact]
